@@ -135,8 +135,8 @@ public class NumberChoice : MonoBehaviour
 				amystyle.normal.background = (Texture2D)number[c];
 				
 				bmystyle.active.background = (Texture2D)numberpress[a];
-				amystyle.active.background = (Texture2D)numberpress[b];
-				cmystyle.active.background = (Texture2D)numberpress[c];
+				amystyle.active.background = (Texture2D)numberpress[c];
+				cmystyle.active.background = (Texture2D)numberpress[b];
 			}
 			else
 				MyRondom();
@@ -376,8 +376,8 @@ public class NumberChoice : MonoBehaviour
 				cmystyle.normal.background = (Texture2D)number[b];
 				amystyle.normal.background = (Texture2D)number[c];
 				bmystyle.active.background = (Texture2D)numberpress[a];		
-				amystyle.active.background = (Texture2D)numberpress[b];
-				cmystyle.active.background = (Texture2D)numberpress[c];
+				amystyle.active.background = (Texture2D)numberpress[c];
+				cmystyle.active.background = (Texture2D)numberpress[b];
 			}
 			else
 			MyRondom();
