@@ -1,5 +1,6 @@
 // A stand-in of the Unity engine, not the engine: legacy animations and their events, with no pose.
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -50,7 +51,7 @@ namespace UnityEngine
 				s.playing = !end;
 				foreach (var e in s.clip.events)
 					if (e.time >= t0 && (end || e.time < t0 + dt))
-						foreach (var c in gameObject.components.ToArray())
+						foreach (var c in gameObject.components.OfType<MonoBehaviour>().ToArray())
 							Engine.Send(c, e.functionName, e.objectReferenceParameter);
 			}
 		}

@@ -54,11 +54,11 @@ namespace UnityEngine
 			}
 		}
 
-		internal static void Send(Component c, string method, params object[] args)
+		internal static void Send(MonoBehaviour s, string method, params object[] args)
 		{
-			var m = c.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-			if (c is MonoBehaviour && m != null)
-				m.Invoke(c, BindingFlags.DoNotWrapExceptions, null, m.GetParameters().Length == 0 ? null : args, null);
+			var m = s.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+			if (m != null)
+				m.Invoke(s, BindingFlags.DoNotWrapExceptions, null, m.GetParameters().Length == 0 ? null : args, null);
 		}
 	}
 
