@@ -70,12 +70,15 @@ down = false;
 rightwall = true;
 // Random.Range with int arguments excludes the maximum, so rand is 0 to 24 and choice is 1 to 4.
 rand = Random.Range(0, 25);
-audio.PlayOneShot(abcSound[rand] );
 // The three wrong letters come from separate ranges, 0-9, 11-16 and 18-24, so they can never match
 // each other; only a clash with rand needs checking.
 var a = Random.Range(0, 10);
 var b = Random.Range(11, 17);
 var c = Random.Range(18, 25);
+// The letter is spoken only when it is kept; on a clash MyRondom speaks the new one.
+if (rand != a && rand != b && rand != c) {
+audio.PlayOneShot(abcSound[rand] );
+}
 choice = Random.Range(1, 5);
 // choice is the slot (a, b, c or d) that shows the correct letter, and OnGUI compares the pressed
 // slot against it.
@@ -91,8 +94,7 @@ bmystyle.active.background = (abcpress[a] as Texture2D);
 cmystyle.active.background = (abcpress[b] as Texture2D);
 dmystyle.active.background = (abcpress[c] as Texture2D);
 } else {
-// On a clash MyRondom draws everything again, including rand and choice, so the first spoken
-// letter may no longer match the letter on screen.
+// On a clash MyRondom draws everything again, including rand and choice.
 MyRondom();
 }
 break;

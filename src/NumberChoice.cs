@@ -61,7 +61,6 @@ public class NumberChoice : MonoBehaviour
 		// Random.Range with ints excludes the max, so rand is 0..18 and number, numberpress and
 		// numberSound need at least 19 entries.
 		rand = Random.Range(0, 19);
-		audio.PlayOneShot(numberSound[rand]);
 		
 		// happyimg needs at least 5 entries, because the answer handlers pick an index in 0..4.
 		sadstyle.normal.background = (Texture2D)happyimg[1];
@@ -71,6 +70,9 @@ public class NumberChoice : MonoBehaviour
 		a = Random.Range(0, 8);
 		b = Random.Range(9, 14);
 		c = Random.Range(15, 19);
+		// The number is spoken only when it is kept; on a clash MyRondom speaks the new one.
+		if(rand != a && rand != b && rand!=c )
+			audio.PlayOneShot(numberSound[rand]);
 		// choice is 1..4 and selects which of the four buttons holds the correct answer.
 		choice = Random.Range(1, 5);
 		switch(choice)

@@ -31,6 +31,8 @@ private  float height = 0;
 
 public AudioClip  backsound ;
 
+private  bool close = false;
+
 /// <summary>
 /// The layout is a two-column grid: the right column starts at left + width*1.25, and rows are
 /// spaced height*1.25 apart.
@@ -71,18 +73,19 @@ Application.OpenURL("https://play.google.com/store/apps/details?id=com.privatro.
 // The two bottom buttons sit at height*3 + height/1.35, which gives a larger gap than the rows
 // above.
 if (GUI.Button(new Rect(left + width + width / 4, top + height * 3 + height / 1.35f, width, height), string.Empty, myexit )) {
-// OnClose runs only inside this click after Quit, so its GUI calls happen once in that frame and
-// are not shown on later frames.
-Application.Quit();
-OnClose();
+// The rating prompt stays up from this click on; its NO button quits.
+close = true;
 }
 if (GUI.Button(new Rect(left, top + height * 3 + height / 1.35f, width, height), string.Empty, mypoems )) {
 Application.LoadLevel(3);
 }
+if (close) {
+OnClose();
+}
 }
 
 /// <summary>
-/// Draws a rating prompt with YES, NO and the icon; the YES button opens a store page.
+/// Draws a rating prompt with YES, NO and the icon; the YES button opens a store page and NO quits.
 /// </summary>
 public virtual void OnClose() {
 // Positions are whole percents of the screen, so the box covers the middle half.
@@ -91,6 +94,7 @@ if (GUI.Button(new Rect((Screen.width / 100) * 27, (Screen.height / 100) * 60, (
 Application.OpenURL("https://play.google.com/store/apps/details?id=com.privatro.KidsLetslearn&feature=search_result#?t=W251bGwsMSwxLDEsImNvbS5zc3NwLktpZHNMZXRzbGVhcm4iXQ..");
 }
 if (GUI.Button(new Rect((Screen.width / 100) * 52, (Screen.height / 100) * 60, (Screen.width / 100) * 20, (Screen.height / 100) * 10), "NO")) {
+Application.Quit();
 }
 // Both the width and height of the icon box come from Screen.height, so the icon stays square.
 GUI.Box(new Rect((Screen.width / 100) * 27, (Screen.height / 100) * 30, (Screen.height / 100) * 20, (Screen.height / 100) * 20), icon);

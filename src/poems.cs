@@ -93,6 +93,9 @@ public class poems : MonoBehaviour
 				myaudio.Play();
 				planee.renderer.material = background[index];
 				myaudio.volume = 1;
+				pause = true;
+				myplay.normal.background = (Texture2D)ppimg[0];
+				myplay.active.background = (Texture2D)ppimg[1];
 			}
 		if(GUI.Button(new Rect(left-width,top,width,width), string.Empty, myprevious))
 			if(play && index > 0)
@@ -102,6 +105,9 @@ public class poems : MonoBehaviour
 				myaudio.Play();
 				planee.renderer.material = background[index];
 					myaudio.volume = 1;
+				pause = true;
+				myplay.normal.background = (Texture2D)ppimg[0];
+				myplay.active.background = (Texture2D)ppimg[1];
 			}
 	}
 }

@@ -67,9 +67,14 @@ public class GameTests
 			Assert.Equal("level " + level + "\n", Click(b));
 		}
 		Start(build, 0);
-		Assert.Equal("quit\n", Click("myexit"));
+		Assert.Equal(prompt ? "" : "quit\n", Click("myexit", 2));
+		if (prompt)
+		{
+			Assert.Equal(new[] { "Please Rate This Application", "YES", "NO", "icon" }, Labels.Skip(8));
+			Assert.StartsWith("url https://", Click("YES", 2));
+			Assert.Equal("quit\n", Click("NO"));
+		}
 		Assert.True(Engine.quit);
-		Assert.Equal(prompt ? new[] { "Please Rate This Application", "YES", "NO", "icon" } : new string[0], Labels.Skip(7).SkipLast(1));
 		Start(build, 0);
 		Assert.Equal("quit\n", Frames(1, key: KeyCode.Escape));
 	}
@@ -143,9 +148,10 @@ public class GameTests
 		Assert.Equal("background0", plane.material.name);
 		Assert.True(Find("poems").GetComponent<AudioSource>().loop);
 		Assert.Equal("pause poem0\n", Click("ppimg0", 2));
-		Assert.Equal("play poem0\n", Click("ppimg2", 2));
-		Assert.Equal("play poem1\n", Click("mynext"));
+		Assert.Equal("play poem1\n", Click("mynext", 2));
 		Assert.Equal("background1", plane.material.name);
+		Assert.Equal("pause poem1\n", Click("ppimg0", 2));
+		Assert.Equal("play poem1\n", Click("ppimg2", 2));
 		Click("mynext");
 		Assert.Equal("", Click("mynext"));
 		Assert.Equal("play poem1\n", Click("myprevious"));
@@ -171,7 +177,12 @@ public class GameTests
 	[InlineData(6, "numberSound", "clip")]
 	public void Quiz(int level, string sound, string wrong)
 	{
-		Assert.Contains("sound " + sound, Start("Menu", level));
+		// The start speaks once, the shown one, also when its first draw clashes.
+		for (int i = 0; i < 100; i++)
+		{
+			var start = Start("Menu", level);
+			Assert.StartsWith("sound " + Labels[0].Replace(sound.Replace("Sound", ""), sound) + "\nlog ", start);
+		}
 		for (int i = 0; i < 600; i++)
 		{
 			var r = Engine.drawn[0].rect;
