@@ -21,8 +21,8 @@ public class poems : MonoBehaviour
 	
 	public Texture[] ppimg;
 	
-	bool play;
-	bool pause;
+	bool started;
+	bool playing;
 	
 	AudioSource myaudio;
 	public AudioClip[] poem;
@@ -34,8 +34,8 @@ public class poems : MonoBehaviour
 		left = (Screen.width/100)*45;
 		top = (Screen.height/100)*80;
 		index = 0;
-		pause = false;
-		play = false;
+		playing = false;
+		started = false;
 		
 		// The player makes its own looping source, so each rhyme repeats until it is changed or
 		// paused.
@@ -54,58 +54,58 @@ public class poems : MonoBehaviour
 	{
 		
 		
-		// pause set to true means audio is playing. Pressing the button toggles it and swaps the
-		// icon: 0/1 while playing, 2/3 while paused.
-		if(play && GUI.Button(new Rect(left,top,width,width), string.Empty, myplay))
+		// Pressing the button toggles playing and swaps the icon: 0/1 while playing, 2/3 while
+		// paused.
+		if(started && GUI.Button(new Rect(left,top,width,width), string.Empty, myplay))
 		{
-			if(pause)
+			if(playing)
 			{
 				myaudio.Pause();
-				pause = false;
+				playing = false;
 				myplay.normal.background = (Texture2D)ppimg[2];
 				myplay.active.background = (Texture2D)ppimg[3];
 			}
 			else
 			{
 				myaudio.Play();
-				pause = true;
+				playing = true;
 				myplay.normal.background = (Texture2D)ppimg[0];
 				myplay.active.background = (Texture2D)ppimg[1];
 			}
 		}
 		// The start button is shown only before the first play. After that, the play/pause button
 		// takes its place.
-		if(!play && GUI.Button(new Rect(left,top,width,width), string.Empty, mystop))
-			if(!play)
+		if(!started && GUI.Button(new Rect(left,top,width,width), string.Empty, mystop))
+			if(!started)
 			{
 				myaudio.Play();
-				play = true;
-				pause = true;
+				started = true;
+				playing = true;
 				planee.renderer.material = background[index];
 				myplay.normal.background = (Texture2D)ppimg[0];
 				myplay.active.background = (Texture2D)ppimg[1];
 			}
 		if(GUI.Button(new Rect(left+width,top,width,width), string.Empty, mynext))
-			if(play && index<2)
+			if(started && index<2)
 			{
 				index++;
 				myaudio.clip = poem[index];
 				myaudio.Play();
 				planee.renderer.material = background[index];
 				myaudio.volume = 1;
-				pause = true;
+				playing = true;
 				myplay.normal.background = (Texture2D)ppimg[0];
 				myplay.active.background = (Texture2D)ppimg[1];
 			}
 		if(GUI.Button(new Rect(left-width,top,width,width), string.Empty, myprevious))
-			if(play && index > 0)
+			if(started && index > 0)
 			{
 				index--;
 				myaudio.clip = poem[index];
 				myaudio.Play();
 				planee.renderer.material = background[index];
 					myaudio.volume = 1;
-				pause = true;
+				playing = true;
 				myplay.normal.background = (Texture2D)ppimg[0];
 				myplay.active.background = (Texture2D)ppimg[1];
 			}
