@@ -6,21 +6,20 @@ public class Shapes : MonoBehaviour
 	Animation anim;
 	public AudioClip[] shapesound;
 	RaycastHit hit;
-	int index;
+	int countdown;
 	public GUIStyle mystyle;
 	bool show;
 	public void Start()
 	{
 		show = false;
-		index = 0;
+		countdown = 0;
 	}
 	
 	 public void  OnGUI (
 	)
 	{	
-		// index counts down after a tap, so the shape picture shows only while the countdown is
-		// running.
-		if(index>0)
+		// The shape picture shows only while the countdown from a tap is running.
+		if(countdown>0)
 		GUI.Button(new Rect((Screen.width/100)*70,(Screen.height/100)*30,(Screen.width/100)*25,(Screen.width/100)*25),string.Empty,mystyle);
 	}
 	
@@ -31,48 +30,48 @@ public class Shapes : MonoBehaviour
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		// Casting to int drops the fraction each frame, so with deltaTime below 1 the count falls
 		// by one per frame: 200 means about 200 frames.
-		index = (int)Delay(index);
+		countdown = (int)Delay(countdown);
 			if(Input.GetMouseButtonUp(0))
 			if(Physics.Raycast(ray,out hit))
 			{
 				Debug.Log(hit.transform.name);
 				// Names are compared exactly and case-sensitively against the GameObject names in
-				// the scene. index<=0 blocks new taps until the countdown ends.
-				if(hit.transform.name == "Circle" && index<=0)
+				// the scene. countdown<=0 blocks new taps until it ends.
+				if(hit.transform.name == "Circle" && countdown<=0)
 				{
 					// shapesound and img share an order: 0 Squre, 1 Rectangle, 2 Circle, 3
 					// triangle.
 					audio.PlayOneShot(shapesound[2]);
 					anim = hit.transform.animation;
 					anim.Play("circleAnim");
-					index = 200;
+					countdown = 200;
 					show = true;
 					mystyle.normal.background=(Texture2D)img[2];
 				}
-				else if(hit.transform.name == "triangle" && index<=0)
+				else if(hit.transform.name == "triangle" && countdown<=0)
 				{
 					audio.PlayOneShot(shapesound[3]);
 					anim = hit.transform.animation;
 					anim.Play("TriangleAnim");
 					show = true;
-					index = 200;
+					countdown = 200;
 					mystyle.normal.background=(Texture2D)img[3];
 				}
-				else if(hit.transform.name == "Rectangle" && index<=0)
+				else if(hit.transform.name == "Rectangle" && countdown<=0)
 				{
 					audio.PlayOneShot(shapesound[1]);
 					anim = hit.transform.animation;
 					anim.Play("RectangleAnim");
-					index = 200;
+					countdown = 200;
 					show = true;
 					mystyle.normal.background=(Texture2D)img[1];
 				}
-				else if(hit.transform.name == "Squre" && index<=0)
+				else if(hit.transform.name == "Squre" && countdown<=0)
 				{
 					audio.PlayOneShot(shapesound[0]);
 					anim = hit.transform.animation;
 					anim.Play("SquareAnim");
-					index = 200;
+					countdown = 200;
 					show = true;
 					mystyle.normal.background=(Texture2D)img[0];
 				}
