@@ -98,7 +98,6 @@ if (GUI.Button(new Rect((Screen.width / 100) * 5, top, width, width), string.Emp
 audio.PlayOneShot(appleSound[indeximg] );
 a = false;
 apple = 3;
-apple = 3;
 mystyle.normal.background = (img[indeximg] as Texture2D);
 mystyle2.active.background = (abc[index + 3] as Texture2D);
 mystyle2.normal.background = (abc[index + 2] as Texture2D);
