@@ -81,7 +81,7 @@ Application.LoadLevel(7);
 }
 
 /// <summary>
-/// Nothing in the shown code calls this. If it is drawn, NO quits the app and YES opens the store
+/// Nothing calls this. If it is drawn, NO quits the app and YES opens the store
 /// page.
 /// </summary>
 public virtual void OnClose() {

@@ -1,6 +1,6 @@
 using UnityEngine;
 /// <summary>
-/// Arithmetic quiz screen: one number bounces around the top of the screen and its sound plays, and
+/// Number quiz screen: one number bounces around the top of the screen and its sound plays, and
 /// four buttons below offer it among three other numbers.
 /// </summary>
 public class NumberChoice : MonoBehaviour 
